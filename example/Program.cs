@@ -6,7 +6,7 @@ using UnityEngine;
 public class Program {
 
 	// One builder per level index
-	public static readonly Action[] levels = { Menu, Game, More };
+	static readonly Action[] levels = { Menu, Game, More };
 
 	static void Main () {
 		Start();
