@@ -19,8 +19,11 @@ public class InterstitialAd {
 	string adUnitId;
 	bool loaded;
 
+	// With no network, AdFailedToLoad and AdLeftApplication are never raised
+#pragma warning disable CS0067
 	public event EventHandler<EventArgs> AdLoaded, AdOpened, AdClosing, AdClosed, AdLeftApplication;
 	public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
+#pragma warning restore CS0067
 
 	public InterstitialAd (string adUnitId) {
 		this.adUnitId = adUnitId;
