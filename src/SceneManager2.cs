@@ -29,6 +29,8 @@ public class SceneManager2 : MonoBehaviour {
 	}
 	
 	public InterstitialAd CreateAndLoadInterstitial () {
+		// The ad of an earlier load, shown or not, is destroyed before a new one replaces it.
+		if (interstitial != null) interstitial.Destroy();
 		interstitial = new InterstitialAd("ca-app-pub-0000000000000000/0000000000");
 	    interstitial.AdLoaded += (object sender, EventArgs args) => {
 	              };
